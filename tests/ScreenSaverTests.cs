@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -32,7 +33,7 @@ namespace TIEFormation.Tests
         // run a command and return what it printed
         private static string Command(string fileName, string arguments)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo(fileName, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            ProcessStartInfo startInfo = new ProcessStartInfo(fileName, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process process = Process.Start(startInfo))
             {
                 string output = process.StandardOutput.ReadToEnd();
@@ -47,6 +48,13 @@ namespace TIEFormation.Tests
             for (int i = 0; i < 200 && !condition(); i++)
                 Thread.Sleep(100);
             return condition();
+        }
+
+        // the children of an X window: id and geometry
+        private static Dictionary<string, string> Children(string window)
+        {
+            return Regex.Matches(Command("xwininfo", "-children -id " + window), @"^\s+(0x[0-9a-f]+) .*\)\s+(\S+)", RegexOptions.Multiline)
+                .Cast<Match>().ToDictionary(match => match.Groups[1].Value, match => match.Groups[2].Value);
         }
 
         #endregion
@@ -123,6 +131,55 @@ namespace TIEFormation.Tests
 
                 Assert.Equal(new[] { 50000f, 49060f, 48138.8f }, screenSaver.Distances.ToArray());
                 Assert.Equal(new[] { 2525f, 2525f }, screenSaver.Heights.ToArray());
+            }
+        }
+    
+        /// <summary>
+        ///  J4: the preview runs inside the host window at its size, ignores input and ends with it
+        /// </summary>
+        [Fact]
+        public void PreviewRunsInsideTheHostWindowUntilItCloses()
+        {
+            using (Process host = Process.Start("xmessage", "-title preview-host -geometry 160x120+0+0 host"))
+            {
+                // the host window
+                string window = null;
+                Assert.True(WaitFor(() => (window = Regex.Match(Command("xwininfo", "-name preview-host"), @"Window id: (0x[0-9a-f]+)").Groups[1].Value) != ""));
+                Dictionary<string, string> hostChildren = Children(window);
+
+                using (Process screenSaver = StartScreenSaver("/p " + Convert.ToInt64(window, 16)))
+                {
+                    // the screen saver's window becomes a child of the host at its size
+                    Assert.True(WaitFor(() => Children(window).Any(child => !hostChildren.ContainsKey(child.Key) && child.Value == "160x120+0+0")), "no child of the host at its size");
+
+                    // input over it does not end it
+                    Command("xdotool", "mousemove 50 50 key a");
+                    Assert.False(screenSaver.WaitForExit(2000), "input ended the preview");
+
+                    // closing the host does
+                    host.Kill();
+                    Assert.True(screenSaver.WaitForExit(10000), "the preview outlived its host window");
+                    Assert.Equal(0, screenSaver.ExitCode);
+                }
+            }
+        }
+
+        /// <summary>
+        ///  J5: /c opens the settings dialog, and Enter closes it
+        /// </summary>
+        [Fact]
+        public void ConfigureOpensTheSettingsDialog()
+        {
+            using (Process screenSaver = StartScreenSaver("/c:1234"))
+            {
+                // the dialog, titled after the screen saver
+                string window = null;
+                Assert.True(WaitFor(() => (window = Command("xdotool", "search --name ^TIE.Formation$").Trim()) != ""), "no settings dialog");
+
+                // Enter closes it and the program ends
+                Command("xdotool", "windowfocus --sync " + window + " key Return");
+                Assert.True(screenSaver.WaitForExit(10000), "Enter did not close the settings dialog");
+                Assert.Equal(0, screenSaver.ExitCode);
             }
         }
     }

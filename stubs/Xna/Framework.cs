@@ -73,8 +73,10 @@ namespace Microsoft.Xna.Framework
             Keyboard.Watch(Window.Form);
             Mouse.Watch(Window.Form);
 
-            // initialize (loads content)
+            // initialize (loads content), then size the window to the back buffer the game prefers
             Initialize();
+            if (!graphicsDeviceManager.IsFullScreen)
+                Window.Form.ClientSize = new Size(graphicsDeviceManager.PreferredBackBufferWidth, graphicsDeviceManager.PreferredBackBufferHeight);
 
             // update and draw at the fixed step, with the time from a real clock
             Stopwatch clock = Stopwatch.StartNew();
@@ -147,20 +149,24 @@ namespace Microsoft.Xna.Framework
     }
 
     /// <summary>
-    ///  Game window: a Windows Forms form
+    ///  Game window: a Windows Forms form without a border
     /// </summary>
     public class GameWindow
     {
         // the form
         internal readonly Form Form = new Form();
 
-        /// <summary>
-        ///  Native window handle
-        /// </summary>
-        public IntPtr Handle
+        // make the form's window, without a border
+        internal GameWindow()
         {
-            get { return Form.Handle; }
+            Form.FormBorderStyle = FormBorderStyle.None;
+            Handle = Form.Handle;
         }
+
+        /// <summary>
+        ///  Native window handle, as made (it stays when the window is gone)
+        /// </summary>
+        public IntPtr Handle { get; private set; }
     }
 
     /// <summary>
@@ -221,8 +227,7 @@ namespace Microsoft.Xna.Framework
                 if (PreparingDeviceSettings != null)
                     PreparingDeviceSettings(this, new PreparingDeviceSettingsEventArgs(presentationParameters));
 
-                // the window covers the screen without a border
-                window.FormBorderStyle = FormBorderStyle.None;
+                // the window covers the screen
                 window.StartPosition = FormStartPosition.Manual;
                 window.Bounds = Screen.PrimaryScreen.Bounds;
             }
