@@ -156,10 +156,11 @@ namespace Microsoft.Xna.Framework
         // the form
         internal readonly Form Form = new Form();
 
-        // make the form's window, without a border
+        // make the form's window, without a border, placed where the device puts it
         internal GameWindow()
         {
             Form.FormBorderStyle = FormBorderStyle.None;
+            Form.StartPosition = FormStartPosition.Manual;
             Handle = Form.Handle;
         }
 
@@ -228,7 +229,6 @@ namespace Microsoft.Xna.Framework
                     PreparingDeviceSettings(this, new PreparingDeviceSettingsEventArgs(presentationParameters));
 
                 // the window covers the screen
-                window.StartPosition = FormStartPosition.Manual;
                 window.Bounds = Screen.PrimaryScreen.Bounds;
             }
             else

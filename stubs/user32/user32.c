@@ -57,15 +57,22 @@ intptr_t GetWindowRect(Window window, int *rect)
     return 1;
 }
 
-/* puts the child into the parent at its origin; returns the former parent, 0 on failure */
+/* puts the child's top-level window (under Mono, the frame of a form's client window) into the
+   parent at its origin; returns the former parent, 0 on failure */
 intptr_t SetParent(Window child, Window parent)
 {
-    Window root, formerParent = 0, *children = NULL;
+    Window root = 0, formerParent = 0, *children = NULL;
     unsigned int count;
 
     if (!begin())
         return 0;
-    if (XQueryTree(display, child, &root, &formerParent, &children, &count) && children)
+    while (XQueryTree(display, child, &root, &formerParent, &children, &count) && formerParent != root)
+    {
+        if (children)
+            XFree(children);
+        child = formerParent;
+    }
+    if (children)
         XFree(children);
     XReparentWindow(display, child, parent, 0, 0);
     return end() ? (intptr_t)formerParent : 0;
