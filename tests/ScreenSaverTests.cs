@@ -50,6 +50,12 @@ namespace TIEFormation.Tests
             return condition();
         }
 
+        // how a screen saver that should be running stands
+        private static string Status(Process screenSaver)
+        {
+            return screenSaver.HasExited ? "exited with " + screenSaver.ExitCode : "running";
+        }
+
         // the children of an X window: id and geometry
         private static Dictionary<string, string> Children(string window)
         {
@@ -70,7 +76,7 @@ namespace TIEFormation.Tests
             using (Process screenSaver = StartScreenSaver(""))
             {
                 // its window covers the screen
-                Assert.True(WaitFor(() => Command("xwininfo", "-root -tree").Contains(screen)), "no window covers " + screen);
+                Assert.True(WaitFor(() => Command("xwininfo", "-root -tree").Contains(screen)), "no window covers " + screen + ", screen saver " + Status(screenSaver));
                 Thread.Sleep(1000);
 
                 // Space does not end it, another key does
@@ -84,7 +90,7 @@ namespace TIEFormation.Tests
             using (Process screenSaver = StartScreenSaver("/s"))
             {
                 // a mouse move ends it
-                Assert.True(WaitFor(() => Command("xwininfo", "-root -tree").Contains(screen)), "no window covers " + screen);
+                Assert.True(WaitFor(() => Command("xwininfo", "-root -tree").Contains(screen)), "no window covers " + screen + ", screen saver " + Status(screenSaver));
                 Thread.Sleep(1000);
                 Command("xdotool", "mousemove_relative 5 5");
                 Assert.True(screenSaver.WaitForExit(10000), "a mouse move did not end the screen saver");
@@ -150,7 +156,7 @@ namespace TIEFormation.Tests
                 using (Process screenSaver = StartScreenSaver("/p " + Convert.ToInt64(window, 16)))
                 {
                     // the screen saver's window becomes a child of the host at its size
-                    Assert.True(WaitFor(() => Children(window).Any(child => !hostChildren.ContainsKey(child.Key) && child.Value == "160x120+0+0")), "no child of the host at its size");
+                    Assert.True(WaitFor(() => Children(window).Any(child => !hostChildren.ContainsKey(child.Key) && child.Value == "160x120+0+0")), "no child of the host at its size, screen saver " + Status(screenSaver));
 
                     // input over it does not end it
                     Command("xdotool", "mousemove 50 50 key a");
@@ -174,7 +180,7 @@ namespace TIEFormation.Tests
             {
                 // the dialog, titled after the screen saver
                 string window = null;
-                Assert.True(WaitFor(() => (window = Command("xdotool", "search --name ^TIE.Formation$").Trim()) != ""), "no settings dialog");
+                Assert.True(WaitFor(() => (window = Command("xdotool", "search --name ^TIE.Formation$").Trim()) != ""), "no settings dialog, screen saver " + Status(screenSaver));
 
                 // Enter closes it and the program ends
                 Command("xdotool", "windowfocus --sync " + window + " key Return");
