@@ -66,14 +66,15 @@ intptr_t SetParent(Window child, Window parent)
 
     if (!begin())
         return 0;
-    while (XQueryTree(display, child, &root, &formerParent, &children, &count) && formerParent != root)
+    while (XQueryTree(display, child, &root, &formerParent, &children, &count))
     {
         if (children)
             XFree(children);
+        children = NULL;
+        if (formerParent == root)
+            break;
         child = formerParent;
     }
-    if (children)
-        XFree(children);
     XReparentWindow(display, child, parent, 0, 0);
     return end() ? (intptr_t)formerParent : 0;
 }
