@@ -25,7 +25,7 @@ namespace TIEFormation
             else if (arguments.Length == 2 && arguments[0].Equals("/p"))
             {
                 // run screen saver in preview mode (160x120)
-                System.IntPtr previewWindowHandle;
+                IntPtr previewWindowHandle;
 
                 // get the native window handle
                 previewWindowHandle = new IntPtr(long.Parse(arguments[1]));

@@ -145,7 +145,7 @@ namespace TIEFormation
             // setup projection matrix
             projectionMatrix = Matrix.CreatePerspectiveFieldOfView(
                 MathHelper.ToRadians(45.0f),
-                (float)GraphicsDevice.Viewport.Width / (float)GraphicsDevice.Viewport.Height,
+                (float)GraphicsDevice.Viewport.Width / GraphicsDevice.Viewport.Height,
                 100, // near
                 150000); // far
 
@@ -186,7 +186,7 @@ namespace TIEFormation
                 // shows it.
                 SetWindowPos(
                     Window.Handle,
-                    (IntPtr)0, /* HWND_TOP */
+                    IntPtr.Zero, /* HWND_TOP */
                     0, 0, width, height,
                     0x40 /* SWP_SHOWWINDOW */);
             }
