@@ -503,14 +503,14 @@ namespace TIEFormation
         private Vector3 createStarPosition(Random random) {
 
             // get random spherical coordinates (0...1)
-            double spericalCoordinateCosTheta = random.NextDouble();
-            double spericalCoordinatePhi = random.NextDouble();
+            double sphericalCoordinateTheta = random.NextDouble();
+            double sphericalCoordinatePhi = random.NextDouble();
 
             // calculate the actual position (sphere / unit ball)
-            double cosTheta = Math.Cos(spericalCoordinateCosTheta * Math.PI * 2);
-            double sinTheta = Math.Sin(spericalCoordinateCosTheta * Math.PI * 2);
-            double cosPhi = Math.Cos(spericalCoordinatePhi * Math.PI * 2);
-            double sinPhi = Math.Sin(spericalCoordinatePhi * Math.PI * 2);
+            double cosTheta = Math.Cos(sphericalCoordinateTheta * Math.PI * 2);
+            double sinTheta = Math.Sin(sphericalCoordinateTheta * Math.PI * 2);
+            double cosPhi = Math.Cos(sphericalCoordinatePhi * Math.PI * 2);
+            double sinPhi = Math.Sin(sphericalCoordinatePhi * Math.PI * 2);
 
             // create and return star position
             return new Vector3((float)(cosTheta * cosPhi), (float)sinPhi, (float)(sinTheta * cosPhi));
