@@ -398,10 +398,10 @@ namespace TIEFormation
         // <summary>
         // This event occurs when graphics device settings are initialized or changed.
         // </summary>
-        private void PreparingDeviceSettings(object sender, PreparingDeviceSettingsEventArgs _event)
+        private void PreparingDeviceSettings(object sender, PreparingDeviceSettingsEventArgs e)
         {
             // get current presentation parameters and display mode
-            PresentationParameters presentationParameters = _event.GraphicsDeviceInformation.PresentationParameters;
+            PresentationParameters presentationParameters = e.GraphicsDeviceInformation.PresentationParameters;
             // The back buffer takes the current desktop resolution and format, so full screen mode
             // needs no display mode switch.
             DisplayMode displayMode = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode;
