@@ -14,7 +14,7 @@ using Xunit;
 namespace TIEFormation.Tests
 {
     /// <summary>
-    ///  The screen saver's jobs, driven on the test's display with xdotool
+    ///  The screen saver, driven on the test's display with xdotool
     /// </summary>
     public class ScreenSaverTests
     {
@@ -66,7 +66,7 @@ namespace TIEFormation.Tests
         #endregion
 
         /// <summary>
-        ///  J1-J3: runs full screen, Space restarts the flight, a key press or a mouse move ends it
+        ///  Runs full screen, Space restarts the flight, a key press or a mouse move ends it
         /// </summary>
         [Fact]
         public void RunsFullScreenUntilInput()
@@ -141,7 +141,7 @@ namespace TIEFormation.Tests
         }
     
         /// <summary>
-        ///  J4: the preview runs inside the host window at its size, ignores input and ends with it
+        ///  The preview runs inside the host window at its size, ignores input and ends with it
         /// </summary>
         [Fact]
         public void PreviewRunsInsideTheHostWindowUntilItCloses()
@@ -171,7 +171,7 @@ namespace TIEFormation.Tests
         }
 
         /// <summary>
-        ///  J5: /c opens the settings dialog, and Enter closes it
+        ///  /c opens the settings dialog, and Enter closes it
         /// </summary>
         [Fact]
         public void ConfigureOpensTheSettingsDialog()
